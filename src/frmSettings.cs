@@ -598,7 +598,7 @@ namespace AOQBClient2016Net
 			// falls back to the default position from gp_GetDefaultXY or the current size when no
 			// value is stored.
 			if (Conversions.ToBoolean(Operators.ConditionalCompareObjectNotEqual(mdlGProc.gf_GetRegSetting("AOQB2016", this.Name, "State", "0"), "2", false))) {
-				this.SetBounds(Conversions.ToInteger(mdlGProc.gf_GetRegSetting("AOQB2016", this.Name, "Left", Conversions.ToString(l))), Conversions.ToInteger(mdlGProc.gf_GetRegSetting("AOQB2016", this.Name, "Top", Conversions.ToString(t))), Conversions.ToInteger(mdlGProc.gf_GetRegSetting("AOQB2016", this.Name, "Width", Conversions.ToString(Width))), Conversions.ToInteger(mdlGProc.gf_GetRegSetting("AOQB2016", this.Name, "height", Conversions.ToString(Height))));
+				this.SetBounds(Conversions.ToInteger(mdlGProc.gf_GetRegSetting("AOQB2016", this.Name, "Left", Conversions.ToString(l))), Conversions.ToInteger(mdlGProc.gf_GetRegSetting("AOQB2016", this.Name, "Top", Conversions.ToString(t))), Conversions.ToInteger(mdlGProc.gf_GetRegSetting("AOQB2016", this.Name, "Width", Conversions.ToString(Width))), Conversions.ToInteger(mdlGProc.gf_GetRegSetting("AOQB2016", this.Name, "Height", Conversions.ToString(Height))));
 				// DoEvents lets the new bounds take effect before the tree and combos are filled.
 				Application.DoEvents();
 			} else {
@@ -656,6 +656,171 @@ namespace AOQBClient2016Net
 			fb_DataHasChanged = false;
 			this.Visible = false;
 			Cursor.Current = Cursors.Default;
+		}
+
+
+		private AOQBClient2016.CAOQBBridge objQB;
+		private bool blnIsLoading;
+		private bool m_blnErrOccured;
+		private int m_intQBHostVer;
+		private string fs_CompanyFileName;
+		private bool fb_DataHasChanged;
+
+		private void FilltvMain()
+		{
+			Infragistics.Win.UltraWinTree.UltraTreeNode objNode = tvMain.Nodes.Add("Send", "Send to QB");
+			foreach (System.Windows.Forms.TabPage objPage in tabSettings.Tabs) {
+				objNode.Nodes.Add(objPage.Name, objPage.Text);
+			}
+		}
+
+		private void fp_FloodOtherCombos()
+		{
+			fp_FloodList(() => objQB.GetQBList("Class"), cmbClassProjects, cmbClassItems, cmbClassPG, cmbClassIG);
+			fp_FloodList(() => objQB.GetQBList("PayrollItemWage"), cmbPayrollItems2, cmbPayrollItems10, cmbPayrollItems11);
+			fp_FloodList(() => objQB.GetQBList("ItemService"), cmbPAItem1, cmbPAItem2, cmbPAItem3, cmbPAItem4, cmbPAItem5, cmbPAItem6, cmbPAItem7, cmbPAItem8, cmbPAItem9, cmbPAItem10, cmbPAItem11, cmbPAItem12);
+			fp_FloodList(() => objQB.GetQBList("ItemInventory"), grdInvItems);
+			fp_FloodList(() => objQB.GetQBList("Vendor"), cmbInvVendorID);
+			fp_FloodList(() => mdlGProc.gf_GetDataTable("SELECT * FROM \"Projects\" ORDER BY \"ProjectName\""), grdProjects, cmbPAProject, cmbPAPG);
+			fp_FloodList(() => mdlGProc.gf_GetDataTable("SELECT * FROM \"Items\" ORDER BY \"ItemName\""), grdItems);
+			fp_FloodList(() => mdlGProc.gf_GetDataTable("SELECT * FROM \"ContactTypes\" ORDER BY \"ContactType\""), grdConType);
+		}
+
+		/// <summary>
+		/// Binds each control to its own copy of the list; a combo shows the list's second column and
+		/// takes its first (the key) as its value.
+		/// </summary>
+		private void fp_FloodList(System.Func<System.Data.DataTable> fn_GetList, params System.Windows.Forms.Control[] a_ctlList)
+		{
+			try {
+				System.Data.DataTable dt = fn_GetList();
+				foreach (System.Windows.Forms.Control ctl in a_ctlList) {
+					if (ctl is Infragistics.Win.UltraWinGrid.UltraCombo cmb) {
+						cmb.DisplayMember = dt.Columns[1].ColumnName;
+						cmb.ValueMember = dt.Columns[0].ColumnName;
+						cmb.DataSource = dt.Copy();
+					} else {
+						((Infragistics.Win.UltraWinGrid.UltraGrid)ctl).DataSource = dt.Copy();
+					}
+				}
+			} catch (Exception ex) {
+				ProjectData.SetProjectError(ex);
+				m_blnErrOccured = true;
+				mdlGProc.gp_ExceptionHandler(ref ex, false);
+				ProjectData.ClearProjectError();
+			}
+		}
+
+		private void LstModulesClick(string strModule)
+		{
+			tabSettings.SelectedTab = tabSettings.Tabs[strModule];
+		}
+
+		private void cmbPayroll_InitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)
+		{
+			e.Layout.Bands[0].Columns["ListID"].Hidden = true;
+		}
+
+		private void grdProjects_InitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)
+		{
+			e.Layout.Bands[0].Columns[sender == grdItems ? "ItemID" : "ProjectID"].Hidden = true;
+		}
+
+		private void cmbClassProjects_InitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)
+		{
+			e.Layout.Bands[0].Columns["ListID"].Hidden = true;
+		}
+
+		private void cmbACInc_InitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)
+		{
+			e.Layout.Bands[0].Columns["ListID"].Hidden = true;
+		}
+
+		private void cmbPAProject_InitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)
+		{
+			e.Layout.Bands[0].Columns["ProjectID"].Hidden = true;
+		}
+
+		private void cmbPAItem1_InitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)
+		{
+			e.Layout.Bands[0].Columns["ListID"].Hidden = true;
+		}
+
+		private void cmbClassPG_InitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)
+		{
+			e.Layout.Bands[0].Columns["ListID"].Hidden = true;
+		}
+
+		private void grdConType_InitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)
+		{
+			e.Layout.Bands[0].Columns["ContactTypeID"].Hidden = true;
+		}
+
+		private void grdProjects_AfterSelectChange(object sender, Infragistics.Win.UltraWinGrid.AfterSelectChangeEventArgs e)
+		{
+			if (!blnIsLoading) {
+				fb_DataHasChanged = true;
+			}
+		}
+
+		private void cmbClassPG_AfterCloseUp(object sender, System.EventArgs e)
+		{
+			fp_SetQBClass(grdProjects, cmbClassPG);
+		}
+
+		private void cmbClassIG_AfterCloseUp(object sender, System.EventArgs e)
+		{
+			fp_SetQBClass(grdItems, cmbClassIG);
+		}
+
+		private void fp_SetQBClass(Infragistics.Win.UltraWinGrid.UltraGrid grd, Infragistics.Win.UltraWinGrid.UltraCombo cmb)
+		{
+			foreach (Infragistics.Win.UltraWinGrid.UltraGridRow objRow in grd.Selected.Rows) {
+				objRow.Cells["QBClass"].Value = cmb.Text;
+			}
+			fb_DataHasChanged = true;
+		}
+
+		private void cmbPAProject_AfterCloseUp(object sender, System.EventArgs e)
+		{
+			fb_DataHasChanged = true;
+		}
+
+		private void cmbClassPG_LostFocus(object sender, System.EventArgs e)
+		{
+			fp_MatchComboText(cmbClassPG, cmbClassPG_AfterCloseUp);
+		}
+
+		private void cmbClassIG_LostFocus(object sender, System.EventArgs e)
+		{
+			fp_MatchComboText(cmbClassIG, cmbClassIG_AfterCloseUp);
+		}
+
+		private void cmbPAProject_LostFocus(object sender, System.EventArgs e)
+		{
+			fp_MatchComboText((Infragistics.Win.UltraWinGrid.UltraCombo)sender, cmbPAProject_AfterCloseUp);
+		}
+
+		/// <summary>
+		/// Typed text that matches a row of the combo's list is taken as if picked from the list;
+		/// text that matches none is cleared.
+		/// </summary>
+		private void fp_MatchComboText(Infragistics.Win.UltraWinGrid.UltraCombo cmb, System.EventHandler fn_AfterCloseUp)
+		{
+			foreach (System.Data.DataRow objRow in ((System.Data.DataTable)cmb.DataSource).Rows) {
+				if (Operators.CompareString(Conversions.ToString(objRow[cmb.DisplayMember]), cmb.Text, true) == 0) {
+					cmb.Value = objRow[cmb.ValueMember];
+					fn_AfterCloseUp(cmb, System.EventArgs.Empty);
+					return;
+				}
+			}
+			cmb.Value = null;
+		}
+
+		private void txtConType_AfterEditorButtonCloseUp(object sender, Infragistics.Win.UltraWinEditors.EditorButtonEventArgs e)
+		{
+			txtConType.Text = string.Join(", ", grdConType.Selected.Rows.Select(objRow => Conversions.ToString(objRow.Cells["ContactType"].Value)));
+			fb_DataHasChanged = true;
 		}
 
 	}
