@@ -7,4 +7,4 @@ service postgresql start
 as_postgres() { su postgres -c "psql -v ON_ERROR_STOP=1 -tAc \"$1\""; }
 [ "$(as_postgres "SELECT 1 FROM pg_roles WHERE rolname = 'ao'")" = 1 ] || as_postgres "CREATE ROLE ao LOGIN PASSWORD 'ao'"
 [ "$(as_postgres "SELECT 1 FROM pg_database WHERE datname = 'ao'")" = 1 ] || as_postgres "CREATE DATABASE ao OWNER ao"
-PGPASSWORD=ao psql -q -v ON_ERROR_STOP=1 -h localhost -U ao -d ao -f ao.sql
+PGPASSWORD=ao PGOPTIONS="-c client_min_messages=warning" psql -q -v ON_ERROR_STOP=1 -h localhost -U ao -d ao -f ao.sql

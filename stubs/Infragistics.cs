@@ -48,14 +48,24 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public UltraGrid() { AllowUserToAddRows = false; SelectionMode = DataGridViewSelectionMode.FullRowSelect; }
 
+		private UltraGridLayout m_objLayout;
+
 		public new object DataSource {
 			get { return base.DataSource; }
 			set {
 				base.DataSource = value;
 				InitializeLayoutEventArgs e = new InitializeLayoutEventArgs(value);
 				InitializeLayout?.Invoke(this, e);
-				foreach (KeyValuePair<string, UltraGridColumn> kv in e.Layout.Bands[0].Columns) Columns[kv.Key].Visible = !kv.Value.Hidden;
+				m_objLayout = e.Layout;
+				OnDataBindingComplete(null);
 			}
+		}
+
+		// The grid makes its columns anew when it is first shown, so the layout is applied after each binding.
+		protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+		{
+			if (e != null) base.OnDataBindingComplete(e);
+			foreach (KeyValuePair<string, UltraGridColumn> kv in m_objLayout?.Bands[0].Columns ?? new Dictionary<string, UltraGridColumn>()) Columns[kv.Key].Visible = !kv.Value.Hidden;
 		}
 		public new List<UltraGridRow> Rows { get { return base.Rows.Cast<DataGridViewRow>().Select(r => new UltraGridRow(r)).ToList(); } }
 		public SelectedObjects Selected { get { return new SelectedObjects { Rows = new SelectedRowsCollection(this) }; } }
@@ -119,19 +129,24 @@ namespace Infragistics.Win.UltraWinEditors
 
 	// A text box with a drop-down button: the button shows DropDownControl, and hides it again, which
 	// raises AfterEditorButtonCloseUp.
-	public class UltraTextEditor : TextBox
+	public class UltraTextEditor : UserControl
 	{
 		public event EditorButtonEventHandler AfterEditorButtonCloseUp;
 		public Control DropDownControl;
+		private readonly TextBox m_txt = new TextBox { Dock = DockStyle.Fill };
 
 		public UltraTextEditor()
 		{
-			Button btnDropDown = new Button { Text = "v", Dock = DockStyle.Right, Width = 20 };
+			Button btnDropDown = new Button { Text = "v", Dock = DockStyle.Right, Width = 22 };
 			btnDropDown.Click += (s, e) => {
 				DropDownControl.Visible = !DropDownControl.Visible;
 				if (DropDownControl.Visible) DropDownControl.BringToFront(); else AfterEditorButtonCloseUp?.Invoke(this, new EditorButtonEventArgs());
 			};
+			Controls.Add(m_txt);
 			Controls.Add(btnDropDown);
+			Height = m_txt.Height;
 		}
+
+		public override string Text { get { return m_txt.Text; } set { m_txt.Text = value; } }
 	}
 }
