@@ -48,7 +48,7 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public UltraGrid() { AllowUserToAddRows = false; SelectionMode = DataGridViewSelectionMode.FullRowSelect; }
 
-		private UltraGridLayout m_objLayout;
+		private UltraGridLayout m_objLayout = new UltraGridLayout();
 
 		public new object DataSource {
 			get { return base.DataSource; }
@@ -57,16 +57,14 @@ namespace Infragistics.Win.UltraWinGrid
 				InitializeLayoutEventArgs e = new InitializeLayoutEventArgs(value);
 				InitializeLayout?.Invoke(this, e);
 				m_objLayout = e.Layout;
-				OnDataBindingComplete(null);
+				ApplyLayout();
 			}
 		}
 
-		// The grid makes its columns anew when it is first shown, so the layout is applied after each binding.
-		protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
-		{
-			if (e != null) base.OnDataBindingComplete(e);
-			foreach (KeyValuePair<string, UltraGridColumn> kv in m_objLayout?.Bands[0].Columns ?? new Dictionary<string, UltraGridColumn>()) Columns[kv.Key].Visible = !kv.Value.Hidden;
-		}
+		// The grid makes its columns anew when it is first shown, so the layout is applied after each binding too.
+		protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e) { base.OnDataBindingComplete(e); ApplyLayout(); }
+		private void ApplyLayout() { foreach (KeyValuePair<string, UltraGridColumn> kv in m_objLayout.Bands[0].Columns) Columns[kv.Key].Visible = !kv.Value.Hidden; }
+
 		public new List<UltraGridRow> Rows { get { return base.Rows.Cast<DataGridViewRow>().Select(r => new UltraGridRow(r)).ToList(); } }
 		public SelectedObjects Selected { get { return new SelectedObjects { Rows = new SelectedRowsCollection(this) }; } }
 		public UltraGridRow ActiveRow { set { if (value == null) CurrentCell = null; else value.Activate(); } }
