@@ -615,7 +615,7 @@ namespace AOQBClient2016Net
 			lblVersion.Text = "Version " + FileVersionInfo.GetVersionInfo(System.Reflection.Assembly.GetExecutingAssembly().Location).FileVersion;
 
 			// Get settings from quickbooks
-			if (objQB.ConnectToQB(true)) {
+			if (objQB != null && objQB.ConnectToQB(true)) {
 				m_intQBHostVer = objQB.QBHostVer;
 				fs_CompanyFileName = objQB.QBDB;
 			}
@@ -648,10 +648,12 @@ namespace AOQBClient2016Net
 			// set focus to first inventory item
 			grdInvItems.Selected.Rows.Clear();
 			grdInvItems.ActiveRow = null;
-			// This assumes grdInvItems already has at least one row. If it is empty, Rows[0]
-			// throws, and nothing in this method catches that exception.
-			grdInvItems.Rows[0].Activate();
-			grdInvItems.Rows[0].Selected = true;
+			// The first row is picked only when grdInvItems has one; a company without inventory
+			// items leaves the grid empty.
+			if (grdInvItems.Rows.Count > 0) {
+				grdInvItems.Rows[0].Activate();
+				grdInvItems.Rows[0].Selected = true;
+			}
 
 			fb_DataHasChanged = false;
 			this.Visible = false;

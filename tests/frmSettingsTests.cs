@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using AOQBClient2016Net;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
@@ -12,9 +13,9 @@ public class frmSettingsTests
 {
 	static readonly string s_CompanyFile = Path.Combine(Path.GetDirectoryName(new Uri(typeof(frmSettingsTests).Assembly.CodeBase).LocalPath), "SampleCompany.xml");
 
-	static frmSettings Open()
+	static frmSettings Open(string strCompanyFile = null)
 	{
-		Environment.SetEnvironmentVariable("QB_COMPANY_FILE", s_CompanyFile);
+		Environment.SetEnvironmentVariable("QB_COMPANY_FILE", strCompanyFile ?? s_CompanyFile);
 		frmSettings f = new frmSettings();
 		f.Show();
 		Application.DoEvents();
@@ -45,6 +46,18 @@ public class frmSettingsTests
 			Assert.False(Get<UltraGrid>(f, "_grdProjects").Columns["ProjectID"].Visible);
 			Assert.Equal(4, Get<UltraCombo>(f, "_cmbPAPG").Items.Count);
 			Assert.Equal("City Print Shop", Get<UltraCombo>(f, "_cmbInvVendorID").GetItemText(Get<UltraCombo>(f, "_cmbInvVendorID").Items[0]));
+		} finally {
+			f.Close();
+		}
+		// A company with no inventory items opens too, with the inventory grid empty.
+		XDocument objCompany = XDocument.Load(s_CompanyFile);
+		objCompany.Root.Elements("ItemInventoryRet").Remove();
+		string strNoInventory = Path.Combine(Path.GetTempPath(), "NoInventory.xml");
+		objCompany.Save(strNoInventory);
+		f = Open(strNoInventory);
+		try {
+			Assert.Empty(Get<UltraGrid>(f, "grdInvItems").Rows);
+			Assert.Equal("Employees", Get<TabControl>(f, "tabSettings").SelectedTab.Name);
 		} finally {
 			f.Close();
 		}
