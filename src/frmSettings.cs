@@ -129,19 +129,17 @@ namespace AOQBClient2016Net
 			get { return _cmbPAPG; }
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			set {
-				// The local named GotFocus_EventHandler holds the LostFocus handler and is
-				// attached to LostFocus.
-				System.EventHandler GotFocus_EventHandler = cmbPAProject_LostFocus;
+				System.EventHandler LostFocus_EventHandler = cmbPAProject_LostFocus;
 				Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler InitializeLayout_EventHandler = cmbPAProject_InitializeLayout;
 				System.EventHandler AfterCloseUp_EventHandler = cmbPAProject_AfterCloseUp;
 				if (_cmbPAPG != null) {
-					_cmbPAPG.LostFocus -= GotFocus_EventHandler;
+					_cmbPAPG.LostFocus -= LostFocus_EventHandler;
 					_cmbPAPG.InitializeLayout -= InitializeLayout_EventHandler;
 					_cmbPAPG.AfterCloseUp -= AfterCloseUp_EventHandler;
 				}
 				_cmbPAPG = value;
 				if (_cmbPAPG != null) {
-					_cmbPAPG.LostFocus += GotFocus_EventHandler;
+					_cmbPAPG.LostFocus += LostFocus_EventHandler;
 					_cmbPAPG.InitializeLayout += InitializeLayout_EventHandler;
 					_cmbPAPG.AfterCloseUp += AfterCloseUp_EventHandler;
 				}
@@ -151,17 +149,17 @@ namespace AOQBClient2016Net
 			get { return _cmbPAProject; }
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			set {
-				System.EventHandler GotFocus_EventHandler = cmbPAProject_LostFocus;
+				System.EventHandler LostFocus_EventHandler = cmbPAProject_LostFocus;
 				Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler InitializeLayout_EventHandler = cmbPAProject_InitializeLayout;
 				System.EventHandler AfterCloseUp_EventHandler = cmbPAProject_AfterCloseUp;
 				if (_cmbPAProject != null) {
-					_cmbPAProject.LostFocus -= GotFocus_EventHandler;
+					_cmbPAProject.LostFocus -= LostFocus_EventHandler;
 					_cmbPAProject.InitializeLayout -= InitializeLayout_EventHandler;
 					_cmbPAProject.AfterCloseUp -= AfterCloseUp_EventHandler;
 				}
 				_cmbPAProject = value;
 				if (_cmbPAProject != null) {
-					_cmbPAProject.LostFocus += GotFocus_EventHandler;
+					_cmbPAProject.LostFocus += LostFocus_EventHandler;
 					_cmbPAProject.InitializeLayout += InitializeLayout_EventHandler;
 					_cmbPAProject.AfterCloseUp += AfterCloseUp_EventHandler;
 				}
@@ -356,17 +354,17 @@ namespace AOQBClient2016Net
 			get { return _cmbClassPG; }
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			set {
-				System.EventHandler GotFocus_EventHandler = cmbClassPG_LostFocus;
+				System.EventHandler LostFocus_EventHandler = cmbClassPG_LostFocus;
 				Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler InitializeLayout_EventHandler = cmbClassPG_InitializeLayout;
 				System.EventHandler AfterCloseUp_EventHandler = cmbClassPG_AfterCloseUp;
 				if (_cmbClassPG != null) {
-					_cmbClassPG.LostFocus -= GotFocus_EventHandler;
+					_cmbClassPG.LostFocus -= LostFocus_EventHandler;
 					_cmbClassPG.InitializeLayout -= InitializeLayout_EventHandler;
 					_cmbClassPG.AfterCloseUp -= AfterCloseUp_EventHandler;
 				}
 				_cmbClassPG = value;
 				if (_cmbClassPG != null) {
-					_cmbClassPG.LostFocus += GotFocus_EventHandler;
+					_cmbClassPG.LostFocus += LostFocus_EventHandler;
 					_cmbClassPG.InitializeLayout += InitializeLayout_EventHandler;
 					_cmbClassPG.AfterCloseUp += AfterCloseUp_EventHandler;
 				}
@@ -376,19 +374,19 @@ namespace AOQBClient2016Net
 			get { return _cmbClassIG; }
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			set {
-				System.EventHandler GotFocus_EventHandler = cmbClassIG_LostFocus;
+				System.EventHandler LostFocus_EventHandler = cmbClassIG_LostFocus;
 				// cmbClassIG shares its layout handler with cmbClassPG but has its own LostFocus
 				// and AfterCloseUp handlers.
 				Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler InitializeLayout_EventHandler = cmbClassPG_InitializeLayout;
 				System.EventHandler AfterCloseUp_EventHandler = cmbClassIG_AfterCloseUp;
 				if (_cmbClassIG != null) {
-					_cmbClassIG.LostFocus -= GotFocus_EventHandler;
+					_cmbClassIG.LostFocus -= LostFocus_EventHandler;
 					_cmbClassIG.InitializeLayout -= InitializeLayout_EventHandler;
 					_cmbClassIG.AfterCloseUp -= AfterCloseUp_EventHandler;
 				}
 				_cmbClassIG = value;
 				if (_cmbClassIG != null) {
-					_cmbClassIG.LostFocus += GotFocus_EventHandler;
+					_cmbClassIG.LostFocus += LostFocus_EventHandler;
 					_cmbClassIG.InitializeLayout += InitializeLayout_EventHandler;
 					_cmbClassIG.AfterCloseUp += AfterCloseUp_EventHandler;
 				}
