@@ -533,7 +533,6 @@ namespace AOQBClient2016Net
 				}
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
