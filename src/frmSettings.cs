@@ -489,47 +489,34 @@ namespace AOQBClient2016Net
 					s_Setting = "Top";
 					vnt_Setting = Top;
 					mdlGProc.gf_SaveRegSetting(ref s_Section, ref s_Name, ref s_Setting, ref vnt_Setting);
-					// gf_SaveRegSetting takes every argument by ref, so whatever it leaves in
-					// vnt_Setting and s_Name is written back to the form. The same pattern follows
-					// each save below.
-					this.Top = Conversions.ToInteger(vnt_Setting);
-					this.Name = s_Name;
 					// Save size
 					s_Section = "AOQB2016";
 					s_Name = this.Name;
 					s_Setting = "Height";
 					vnt_Setting = Height;
 					mdlGProc.gf_SaveRegSetting(ref s_Section, ref s_Name, ref s_Setting, ref vnt_Setting);
-					this.Height = Conversions.ToInteger(vnt_Setting);
-					this.Name = s_Name;
 					s_Section = "AOQB2016";
 					s_Name = this.Name;
 					s_Setting = "Width";
 					vnt_Setting = Width;
 					mdlGProc.gf_SaveRegSetting(ref s_Section, ref s_Name, ref s_Setting, ref vnt_Setting);
-					this.Width = Conversions.ToInteger(vnt_Setting);
-					this.Name = s_Name;
 					// Save position
 					s_Section = "AOQB2016";
 					s_Name = this.Name;
 					s_Setting = "Left";
 					vnt_Setting = Left;
 					mdlGProc.gf_SaveRegSetting(ref s_Section, ref s_Name, ref s_Setting, ref vnt_Setting);
-					this.Left = Conversions.ToInteger(vnt_Setting);
-					this.Name = s_Name;
 					s_Section = "AOQB2016";
 					s_Name = this.Name;
 					s_Setting = "State";
 					vnt_Setting = "0";
 					mdlGProc.gf_SaveRegSetting(ref s_Section, ref s_Name, ref s_Setting, ref vnt_Setting);
-					this.Name = s_Name;
 				} else if (WindowState == FormWindowState.Maximized) {
 					s_Section = "AOQB2016";
 					s_Name = this.Name;
 					s_Setting = "State";
 					vnt_Setting = "2";
 					mdlGProc.gf_SaveRegSetting(ref s_Section, ref s_Name, ref s_Setting, ref vnt_Setting);
-					this.Name = s_Name;
 				}
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
